@@ -1,0 +1,8 @@
+using System;
+
+namespace RendaTo
+{
+    public class SerialErrorEventArgs : EventArgs
+    {
+    }
+}
