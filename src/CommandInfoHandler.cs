@@ -108,13 +108,14 @@ namespace RendaTo
         {
 
             String[] fileData;
-            StreamReader sFile = new StreamReader(@"Config\CommandListIP.txt");
-            m_CommandInfoList.Clear();
+            using (StreamReader sFile = new StreamReader(@"Config\CommandListIP.txt"))
+            {
+                m_CommandInfoList.Clear();
 
-            while ((fileData = StringsFromHTML(sFile, 8)) != null)
-                m_CommandInfoList.Add(new CommandInfo(fileData));
+                while ((fileData = StringsFromHTML(sFile, 8)) != null)
+                    m_CommandInfoList.Add(new CommandInfo(fileData));
+            }
 
-            sFile.Close();
             // The first record read is the table header row, so it is dropped; an empty file makes
             // RemoveAt throw, which InitInfoLists turns into false.
             m_CommandInfoList.RemoveAt(0);  //Remove first not valid element
@@ -124,31 +125,32 @@ namespace RendaTo
         private void ReadDeviceCanCommandList()
         {
             String[] fileData;
-            StreamReader sFile = new StreamReader(@"Config\DeviceCanCommandListIP.txt");
-            m_DeviceCanCommandList.Clear();
-
-            while ((fileData = StringsFromHTML(sFile, 7)) != null)
+            using (StreamReader sFile = new StreamReader(@"Config\DeviceCanCommandListIP.txt"))
             {
-                // Header record is filtered by its first cell instead of position, so an empty
-                // file leaves an empty list without throwing.
-                if(fileData[0] != "ID")
-                    m_DeviceCanCommandList.Add(new DeviceCanCommand(fileData));
-            }
+                m_DeviceCanCommandList.Clear();
 
-            sFile.Close();
+                while ((fileData = StringsFromHTML(sFile, 7)) != null)
+                {
+                    // Header record is filtered by its first cell instead of position, so an empty
+                    // file leaves an empty list without throwing.
+                    if(fileData[0] != "ID")
+                        m_DeviceCanCommandList.Add(new DeviceCanCommand(fileData));
+                }
+            }
         }
 
         private void ReadCommandGroupsList(){
 
             String[] fileData;
-            StreamReader sFile = new StreamReader(@"Config\CommandGroupListIP.txt");
-            m_CommandGroupsList.Clear();
+            using (StreamReader sFile = new StreamReader(@"Config\CommandGroupListIP.txt"))
+            {
+                m_CommandGroupsList.Clear();
 
 
-            while ((fileData = StringsFromHTML(sFile, 1)) != null)
-                m_CommandGroupsList.Add(new CommandGroup(fileData));
+                while ((fileData = StringsFromHTML(sFile, 1)) != null)
+                    m_CommandGroupsList.Add(new CommandGroup(fileData));
+            }
 
-            sFile.Close();
             // Same header removal as the command list; each group record holds a single cell.
             m_CommandGroupsList.RemoveAt(0);  //Remove first not valid element
         }
