@@ -62,8 +62,8 @@ namespace RendaTo
                 }
             }
 
-            // End of file ends the read loop even when the last record filled exactly, so a final
-            // complete record that sits at end of stream is discarded along with any partial one.
+            // End of file before the record is full ends the read loop, so a partial record at the
+            // end of the stream is discarded; a record whose last cell is the last line is kept.
             if (line == null)
                 return null;
 
